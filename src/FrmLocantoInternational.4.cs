@@ -1,0 +1,94 @@
+/*
+ * Partial form with UI helpers: a blocking countdown dialog run on the UI thread, logging through
+ * the shared Log object, applying translated labels from the current CT settings, and disposing
+ * designer components. ShowWaiting does nothing without RunClass, and Log and Result may be null,
+ * so each use is guarded.
+ */
+using System;
+using System.ComponentModel;
+using System.Net.Http;
+using System.Security.Authentication;
+using System.Windows.Forms;
+using Mapster;
+using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.DevToolsProtocolExtension;
+using Newtonsoft.Json;
+using Obsalin.Shared.Packages.Core;
+using Obsalin.Shared.Packages.Scraping;
+using Obsalin.Shared.Packages.Validation;
+using Obsalin.Shared.Packages.Web;
+using Serenity.Services;
+using Sunny.UI;
+
+namespace Obsalin
+{
+    public partial class FrmLocantoInternational : FrmWithCallBack
+    {
+        public void ShowWaiting(int inSecond)
+        {
+            // Invoke runs the dialog on the UI thread and waits until it closes, so a worker
+            // thread calling this stays paused for the whole countdown.
+            Invoke((Action)delegate ()
+            {
+                if (RunClass == null)
+                    return; //Jaga-jaga saja
+                // The dialog opens at the mouse cursor and receives the same RunClass, with
+                // MustWaitSecond as the countdown length.
+                FrmWaitingSmall frmWaiting = new()
+                {
+                    RunClass = RunClass,
+                    MustWaitSecond = inSecond,
+                    Location = Cursor.Position,
+                    ShowCounter = true,
+                };
+
+                frmWaiting.ShowDialog();
+            });
+        }
+
+        public void AddLog(string Message, string Category = "Info", bool AddToDebug = true)
+        {
+            // With no Log the message is dropped silently.
+            Log?.AddData(ToolName, Message, Category, AddToDebug, "");
+        }
+
+        public void TranslateForm()
+        {
+            // Texts are read from the current CT instance, so calling this again re-applies the
+            // active language.
+            CT tM = BaseConfig<CT>.Current;
+
+            LblCategory.Text = tM.Category;
+            LblLimitResults.Text = tM.LimitResults;
+            LblData.Text = tM.Data;
+            LblSaveToList.Text = tM.SaveToList;
+            LblOptions.Text = tM.Options;
+            IsDebug.Text = tM.IsDebug;
+            IsLoadImages.Text = tM.IsLoadImages;
+            BtnProses.Text = tM.Start;
+            BtnContinue.Text = tM.Continue;
+            BtnExportToExcel.Text = tM.ExportToExcel;
+            BtnOtherOptions.Text = tM.OtherOptions;
+            BtnActions.Text = tM.Actions;
+
+            MnClearCache.Text = tM.ClearCache;
+            MnTest.Text = tM.Test;
+
+            TabProcess.Text = tM.Process;
+            TabResult.Text = tM.Results;
+            TabLogs.Text = tM.Logs;
+
+            //Jaga-jaga kalau tidak digunakan
+            Log?.Translate();
+            Result?.Translate();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Designer components are released only on explicit disposal.
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

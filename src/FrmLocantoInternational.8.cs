@@ -1,0 +1,47 @@
+using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.WinForms;
+using Newtonsoft.Json;
+using Serenity;
+using Serenity.Services;
+using Sunny.UI;
+using Sunny.UI.Win32;
+using System;
+using System.Net.Http;
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Security.Policy;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+	public partial class FrmLocantoInternational : FrmWithCallBack
+	{
+			public async void Start()
+			{
+				int CurrentStep = 0;
+				try
+				{
+					CurrentStep = 1;
+					await SetDataList();
+					CurrentStep = 2;
+					int MaxWait = 10000;
+					for (int CurrentWait = 0; CurrentWait < MaxWait / 100; CurrentWait++)
+					{
+						if (Browser != null)
+						{
+							break;
+						}
+						await Task.Delay(100);
+					}
+					CurrentStep = 3;
+					await Browser.InitBrowser();
+				}
+				catch (Exception ex)
+				{
+					string text = string.Format(global::Module1.SERT("曮䫰\ud9ca졇윦,-x", 981055354), CurrentStep, ex.Message);
+					AddLog(text, global::Module1.SERT("⁌\u206b\u2063\u206a", 697049093), CallFromInitTimer: true);
+				}
+			}
+	}
+}
