@@ -1,5 +1,3 @@
-using Obsalin.Helpers;
-using Obsalin.Models;
 
 namespace Obsalin
 {

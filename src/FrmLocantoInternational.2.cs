@@ -12,8 +12,6 @@ using AngleSharp.Html.Dom;
 using AngleSharp.Html.Parser;
 using Sunny.UI;
 using AngleSharp.Text;
-using Microsoft.Web.WebView2.DevToolsProtocolExtension;
-using Obsalin.Shared;
 using System.Collections.Concurrent;
 using Mapster;
 

@@ -11,13 +11,7 @@ using System.Security.Authentication;
 using System.Windows.Forms;
 using Mapster;
 using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.DevToolsProtocolExtension;
 using Newtonsoft.Json;
-using Obsalin.Shared.Packages.Core;
-using Obsalin.Shared.Packages.Scraping;
-using Obsalin.Shared.Packages.Validation;
-using Obsalin.Shared.Packages.Web;
-using Serenity.Services;
 using Sunny.UI;
 
 namespace Obsalin

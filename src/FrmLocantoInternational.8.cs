@@ -1,10 +1,7 @@
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
-using Serenity;
-using Serenity.Services;
 using Sunny.UI;
-using Sunny.UI.Win32;
 using System;
 using System.Net.Http;
 using System.Runtime.CompilerServices;
@@ -40,7 +37,7 @@ namespace Obsalin
 				catch (Exception ex)
 				{
 					string text = string.Format(global::Module1.SERT("曮䫰\ud9ca졇윦,-x", 981055354), CurrentStep, ex.Message);
-					AddLog(text, global::Module1.SERT("⁌\u206b\u2063\u206a", 697049093), CallFromInitTimer: true);
+					AddLog(text, global::Module1.SERT("⁌\u206b\u2063\u206a", 697049093), AddToDebug: true);
 				}
 			}
 	}

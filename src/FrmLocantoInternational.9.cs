@@ -7,17 +7,8 @@ using AngleSharp.Dom;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
-using Obsalin.Browser;
-using Obsalin.browserCore.Forms;
-using Obsalin.LocantoInternational.Api;
-using Obsalin.LocantoInternational.Utilities;
-using Obsalin.Origami;
-using Serenity;
-using Serenity.Linq;
 using Sunny.UI;
-using Obsalin.Shared;
 
-using static Obsalin.LocantoInternational.Utilities.HttpClient;
 using System.Net.Http;
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -9,12 +10,9 @@ using WebView2.DevTools.Dom;
 using Mapster;
 using AngleSharp.Dom;
 using AngleSharp.Html.Parser;
-using Microsoft.Web.WebView2.DevToolsProtocolExtension;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Serenity.Services;
 using Sunny.UI;
-using Sunny.UI.Win32;
-using Z.ExtensionMethods;
 using Action = System.Action;
 using Timer = System.Timers.Timer;
 
@@ -87,6 +85,24 @@ namespace Obsalin
         {
             InitializeComponent();
             Account = account;
+            FrmMenu = frmMenu;
+            Session = File.Exists(SessionFile) ? JsonConvert.DeserializeObject<AppSession>(File.ReadAllText(SessionFile)) : new AppSession(ToolCode, ToolName, new AppSettings());
+            IsLastSessionNotCompleted = Session.IsProcessing;
+            Session.IsProcessing = false;
+            Log = new AxLog();
+            TabLogs.Controls.Add(Log);
+            Result = new AxScrape();
+            TabResult.Controls.Add(Result);
+            Result.OpenUrl += OnResultOpenUrl;
+            StopRequested += () => BtnProses_Click(this, EventArgs.Empty);
+            timerSaveSetting.SynchronizingObject = this;
+            timerSaveSetting.Elapsed += (s, e) => SaveSession(false);
+            timerSaveToDb.Elapsed += OnTimerSaveToDb;
+            components.Add(timerSaveSetting);
+            components.Add(timerSaveToDb);
+            LimitResults.Text = Session.TargetLimit.ToString();
+            TranslateForm();
+            SetupBrowser();
         }
 
 
@@ -107,7 +123,7 @@ namespace Obsalin
         {
             this.Invoke(new Action((() =>
             {
-                StartScrape();
+                ContinueLastProcess();
             })));
         }
 
@@ -206,21 +222,7 @@ namespace Obsalin
                 {
                 App.PathSessions,Account.Code,"陻",Account.Id,"椈"
                 });
-                var categorylocation = GetCategoryId(Session.Category);
-                var Country = GetCountryId(Session.Country);
-
-                Country = Country.SplitFirst("|", false);
-                string openingUrl = "";
-                if (Country.IsNotNullOrEmpty())
-                {
-                    openingUrl = Country + "孛" + categorylocation;
-                }
-                else
-                {
-                    openingUrl = UrlUtama;
-                    Session.Cfg.PhoneFormat = "⤃⤸⤿⤢⤳⤲⥶⤅⤢⤷⤢⤳⤥⥶⥾⥽⥧⥿";
-                    Session.Cfg.FilterPhoneInitial = "荜荕荛";
-                }
+                string openingUrl = GetOpeningUrl();
 
                 ObsalinBrowserConfig cfg = new ObsalinBrowserConfig
                 {
@@ -255,6 +257,26 @@ namespace Obsalin
         }
  
        
+        private string GetOpeningUrl()
+        {
+            var categorylocation = GetCategoryId(Session.Category);
+            var Country = GetCountryId(Session.Country);
+
+            Country = Country.SplitFirst("|", false);
+            string openingUrl = "";
+            if (Country.IsNotNullOrEmpty())
+            {
+                openingUrl = Country + "孛" + categorylocation;
+            }
+            else
+            {
+                openingUrl = UrlUtama;
+                Session.Cfg.PhoneFormat = "⤃⤸⤿⤢⤳⤲⥶⤅⤢⤷⤢⤳⤥⥶⥾⥽⥧⥿";
+                Session.Cfg.FilterPhoneInitial = "荜荕荛";
+            }
+            return openingUrl;
+        }
+
         private void StopScrape() => this.Invoke(new Action(() =>
         {
             AxBusy(false);
