@@ -1,7 +1,10 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
+using Mapster;
 using Newtonsoft.Json;
 using WebView2.DevTools.Dom;
 
@@ -117,6 +120,39 @@ namespace Obsalin
                         }
                     lead.IsSaved = true;
                 }
+        }
+
+        private void BtnAddList_Click(object sender, EventArgs e)
+        {
+            string name = "";
+            if (InputStringDialog(ref name, CT.Current.NewListName) && name.Trim() != "")
+            {
+                ListService.AddList(Account, name.Trim());
+                SetDataList();
+            }
+        }
+
+        private void BtnRefreshList_Click(object sender, EventArgs e) => SetDataList();
+
+        private void BtnOtherOptions_Click(object sender, EventArgs e)
+        {
+            var cfg = Session.Cfg.Adapt<AppSettings>();
+            var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+            using var dialog = new Form { Text = CT.Current.OtherOptions, Size = new Size(420, 480), AcceptButton = ok, StartPosition = FormStartPosition.CenterParent };
+            dialog.Controls.Add(new PropertyGrid { SelectedObject = cfg, Dock = DockStyle.Fill });
+            dialog.Controls.Add(ok);
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+                return;
+            Session.Cfg = cfg;
+            SaveSession(false);
+            ApplyFilterUrls();
+        }
+
+        private void MnClearCache_Click(object sender, EventArgs e)
+        {
+            Directory.Delete(Browser.Cfg.SessionFolder, true);
+            Directory.CreateDirectory(Browser.Cfg.SessionFolder);
+            AddLog(CT.Current.CacheCleared, nameof(MnClearCache), true);
         }
     }
 }

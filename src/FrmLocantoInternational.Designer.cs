@@ -145,10 +145,12 @@ namespace Obsalin
             this.BtnAddList.Name = "BtnAddList";
             this.BtnAddList.Size = new System.Drawing.Size(30, 25);
             this.BtnAddList.Text = "+";
+            this.BtnAddList.Click += new System.EventHandler(this.BtnAddList_Click);
             this.BtnRefreshList.Location = new System.Drawing.Point(395, 132);
             this.BtnRefreshList.Name = "BtnRefreshList";
             this.BtnRefreshList.Size = new System.Drawing.Size(30, 25);
             this.BtnRefreshList.Text = "↻";
+            this.BtnRefreshList.Click += new System.EventHandler(this.BtnRefreshList_Click);
             // 
             // LblOptions, IsDebug, IsLoadImages, BtnOtherOptions
             // 
@@ -166,6 +168,7 @@ namespace Obsalin
             this.BtnOtherOptions.Location = new System.Drawing.Point(130, 222);
             this.BtnOtherOptions.Name = "BtnOtherOptions";
             this.BtnOtherOptions.Size = new System.Drawing.Size(140, 28);
+            this.BtnOtherOptions.Click += new System.EventHandler(this.BtnOtherOptions_Click);
             // 
             // LblData, BtnExportToExcel
             // 
@@ -213,6 +216,7 @@ namespace Obsalin
             this.MnActions.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.MnClearCache, this.MnTest });
             this.MnActions.Name = "MnActions";
             this.MnClearCache.Name = "MnClearCache";
+            this.MnClearCache.Click += new System.EventHandler(this.MnClearCache_Click);
             this.MnTest.Name = "MnTest";
             this.MnTest.Click += new System.EventHandler(this.MnTest_Click);
             // 

@@ -8,11 +8,7 @@ namespace Obsalin
 {
     public class AxGrid<T> : UserControl
     {
-        protected readonly DataGridView Grid = new DataGridView
-        {
-            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
-        };
+        protected readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
         private readonly BindingSource source = new BindingSource();
 
         public List<T> Datas { get; set; } = new List<T>();
@@ -34,6 +30,7 @@ namespace Obsalin
                 if (InvokeRequired) { BeginInvoke(new Action(() => AdaPerubahan = true)); return; }
                 source.DataSource = Datas;
                 source.ResetBindings(false);
+                Grid.AutoResizeColumns();
             }
         }
 

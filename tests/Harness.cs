@@ -88,6 +88,10 @@ namespace Tests
 
         public T Find<T>(string name) where T : Control => (T)Form.Controls.Find(name, true).Single();
 
+        public static T Find<T>(Control parent) where T : Control => parent.Controls.OfType<T>().Single();
+
+        public ToolStripMenuItem FindItem(string menu, string item) => (ToolStripMenuItem)Get<ContextMenuStrip>(menu).Items[item];
+
         public T Get<T>(string field) => (T)typeof(FrmLocantoInternational).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
 
         public object Call(string method, params object[] args) => typeof(FrmLocantoInternational).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
