@@ -23,8 +23,8 @@ namespace Sunny.UI
         {
             var box = new TextBox { Text = value, Dock = DockStyle.Top };
             var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-            using var dialog = new Form { Text = description, Size = new Size(320, 110), AcceptButton = ok, StartPosition = FormStartPosition.CenterParent };
-            dialog.Controls.AddRange(new Control[] { box, ok });
+            using var dialog = new Form { Text = description, Size = new Size(320, 120), AcceptButton = ok, StartPosition = FormStartPosition.CenterParent };
+            dialog.Controls.AddRange(new Control[] { box, new Label { Text = description, Dock = DockStyle.Top }, ok });
             if (dialog.ShowDialog(this) != DialogResult.OK) return false;
             value = box.Text;
             return true;
