@@ -68,11 +68,12 @@ namespace Obsalin
                 Progres.Value = Session.Targets.Count - targets.Count;
                 Progres.Visible = true;
                 var random = new Random();
+                var listPage = new Uri(GetOpeningUrl());
                 foreach (var target in targets)
                 {
                     if (!Session.IsProcessing)
                         break;
-                    Browser.WebView.Source = new Uri(new Uri(GetOpeningUrl()), target.Url);
+                    Browser.WebView.Source = new Uri(listPage, target.Url);
                     var title = await Driver.QuerySelectorAsync("h1");
                     var tel = await Driver.QuerySelectorAsync("a[href^='tel:']");
                     var lead = new Lead
