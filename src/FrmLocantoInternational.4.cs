@@ -28,7 +28,7 @@ namespace Obsalin
                     return; //Jaga-jaga saja
                 // The dialog opens at the mouse cursor and receives the same RunClass, with
                 // MustWaitSecond as the countdown length.
-                FrmWaitingSmall frmWaiting = new()
+                using FrmWaitingSmall frmWaiting = new()
                 {
                     RunClass = RunClass,
                     MustWaitSecond = inSecond,

@@ -64,7 +64,7 @@ namespace Obsalin
                     Result.AdaPerubahan = true;
 
                     // LAST UPDATE
-                    Session.LastUpdate = DateTime.UtcNow; // buat deteksi delay
+                    Session.LastUpdate = DateTime.Now; // buat deteksi delay
 
                     // TIMER SAVE
                     timerSaveSetting.Enabled = true;

@@ -41,7 +41,8 @@ namespace Obsalin
 
                 Session.Category = Category.Text;
                 Session.Country = Country.Text;
-                Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
+                if (StringHelper.IsNumber(LimitResults.Text))
+                    Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
 
                 Session.IsDebug = IsDebug.Checked;
                 Session.IsLoadImage = IsLoadImages.Checked;
@@ -102,7 +103,8 @@ namespace Obsalin
 
                 Session.Category = Category.Text;
                 Session.Country = Country.Text;
-                Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
+                if (StringHelper.IsNumber(LimitResults.Text))
+                    Session.TargetLimit = Convert.ToInt32(LimitResults.Text);
 
                 Session.ListIds = this.SaveToList.Nodes.Descendants()
                     .Where(n => n.Checked)

@@ -138,7 +138,7 @@ namespace Obsalin
 
         private void LimitResults_KeyDown(object sender, KeyEventArgs e)
         {
-            if(e.KeyCode == (Keys.Enter | Keys.Tab))
+            if(e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab)
             {
                 e.Handled = true;
                 BtnProses_Click(this,e);
@@ -199,7 +199,10 @@ namespace Obsalin
                 timerSaveToDb.Stop();
                 SaveToMyObsaLin();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                AddLog($"{nameof(OnTimerSaveToDb)} >>> {ex.Message}", nameof(OnTimerSaveToDb), true);
+            }
             finally
             {
                 timerSaveToDb.Start();

@@ -55,6 +55,18 @@ namespace Tests
         }
 
         [Fact]
+        public void StartWithAnEmptyLimitKeepsTheLastLimitAndRuns()
+        {
+            using var tool = new Tool();
+            tool.Find<TextBox>("LimitResults").Text = "2";
+            tool.Find<TextBox>("LimitResults").Text = "";
+            tool.Find<TreeView>("SaveToList").Nodes[0].Checked = true;
+            tool.Find<Button>("BtnProses").PerformClick();
+            Assert.True(Tool.Pump(() => tool.Idle && tool.Result.Datas.Count > 0));
+            Assert.Equal(2, tool.Session.Targets.Count);
+        }
+
+        [Fact]
         public void StopClickEndsTheRunAndGivesTheControlsBack()
         {
             using var tool = new Tool();
