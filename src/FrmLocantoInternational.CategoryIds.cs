@@ -1,20 +1,3 @@
-using Microsoft.Web.WebView2.WinForms;
-using Microsoft.Web.WebView2.Core;
-using System.ComponentModel;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Windows.Forms;
-using WinFormsWebView = Microsoft.Web.WebView2.WinForms.WebView2;
-using CoreWebView2WebErrorStatus = Microsoft.Web.WebView2.Core.CoreWebView2WebErrorStatus;
-using Newtonsoft.Json;
-using AngleSharp;
-using AngleSharp.Html.Dom;
-using AngleSharp.Html.Parser;
-using Sunny.UI;
-using AngleSharp.Text;
-using System.Collections.Concurrent;
-using Mapster;
-
 namespace Obsalin
 {
     public partial class FrmLocantoInternational : FrmWithCallBack

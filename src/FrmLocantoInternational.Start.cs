@@ -1,14 +1,5 @@
-using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.WinForms;
-using Newtonsoft.Json;
-using Sunny.UI;
 using System;
-using System.Net.Http;
-using System.Runtime.CompilerServices;
-using System.Security.Permissions;
-using System.Security.Policy;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 
 namespace Obsalin
 {

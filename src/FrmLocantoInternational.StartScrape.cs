@@ -1,18 +1,9 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Windows.Forms;
-using AngleSharp;
 using AngleSharp.Dom;
-using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.WinForms;
-using Newtonsoft.Json;
 using Sunny.UI;
-
-using System.Net.Http;
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
-using System.Runtime.InteropServices.ComTypes;
 
 namespace Obsalin
 {   

@@ -5,13 +5,7 @@
  * so each use is guarded.
  */
 using System;
-using System.ComponentModel;
-using System.Net.Http;
-using System.Security.Authentication;
 using System.Windows.Forms;
-using Mapster;
-using Microsoft.Web.WebView2.Core;
-using Newtonsoft.Json;
 using Sunny.UI;
 
 namespace Obsalin

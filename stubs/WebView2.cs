@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.Web.WebView2 (its Edge engine cannot run here): a plain control whose
 // Source loads the page over HTTP and parses it with AngleSharp, painting the address, the title
-// and the page's text, and the two Core enums the tool names.
+// and the page's text, and the Core enum the tool names.
 using System;
 using System.Drawing;
 using System.IO;
@@ -13,7 +13,6 @@ using AngleSharp.Html.Parser;
 namespace Microsoft.Web.WebView2.Core
 {
     public enum CoreWebView2WebResourceContext { All }
-    public enum CoreWebView2WebErrorStatus { Unknown }
 }
 
 namespace Microsoft.Web.WebView2.WinForms
