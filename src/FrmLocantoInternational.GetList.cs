@@ -45,7 +45,7 @@ namespace Obsalin
 
                 step = 4;
                 int i = 0;
-                foreach (var str in els)
+                foreach (var el in els)
                 {//遍历信息元素
                     step = 5;
                     if (Session.Targets.Count >= Session.TargetLimit)
@@ -54,7 +54,7 @@ namespace Obsalin
                     }
 
                     step = 6;
-                    string companyName = "", companySummary = "";
+                    string companyUrl = "", companySummary = "";
 
                     string item = LstStr[i];
                     var doc = Parser.ParseDocument(item);
@@ -64,9 +64,9 @@ namespace Obsalin
                     if (aLinks.Length > 0)//判断元素数量大于 0 个
                     {
                         step = 8;
-                        companyName = aLinks[0].GetAttribute("href");
+                        companyUrl = aLinks[0].GetAttribute("href");
                         step = 9;
-                        Element element = (Element)await str.QuerySelectorAsync("span.grid-col");
+                        Element element = (Element)await el.QuerySelectorAsync("span.grid-col");
                         if (element != null)
                         {
                             companySummary = await element.GetText();
@@ -74,11 +74,11 @@ namespace Obsalin
                         step = 10;
                         if (!string.IsNullOrEmpty(companySummary))
                         {
-                            var companyIdRaw = companyName.SplitLast("/", false);
+                            var companyIdRaw = companyUrl.SplitLast("/", false);
                             var companyId = companyIdRaw.ReplaceByEmpty("companies").Trim();
                             if (Session.Targets.Where(t => t.ExtId == companyId).Count() == 0)
                             {
-                                Session.Targets.Add(new LeadTarget(companyId, companySummary, companyName, ToolCode, Session.SearchKeyword));
+                                Session.Targets.Add(new LeadTarget(companyId, companySummary, companyUrl, ToolCode, Session.SearchKeyword));
                             }
                         }
                     }

@@ -12,11 +12,11 @@ namespace Obsalin
         #region Navigation
         private async void StartScrape()
         {
-            int i = 0;
+            int step = 0;
 
             try
             {
-                i = 1;
+                step = 1;
                 // check mandatory info
                 if (string.IsNullOrEmpty(this.SaveToList.Text))
                 {
@@ -24,11 +24,11 @@ namespace Obsalin
                     return;
                 }
 
-                i = 2;
+                step = 2;
 
                 BtnProses.Enabled = false;
 
-                i = 3;
+                step = 3;
 
                 Session.Category = Category.Text;
                 Session.Country = Country.Text;
@@ -38,7 +38,7 @@ namespace Obsalin
                 Session.IsDebug = IsDebug.Checked;
                 Session.IsLoadImage = IsLoadImages.Checked;
 
-                i = 4;
+                step = 4;
 
 
                 Session.LastProcess = 
@@ -127,14 +127,14 @@ namespace Obsalin
                 Session.JmlUpdate = 0;
                 Session.JmlIgnored = 0;
 
-                i = 5;
+                step = 5;
                 timerSaveSetting.Enabled = true;
                 timerSaveToDb.Enabled = true;
 
                 Session.LastUpdate = DateTime.Now;
                 SaveSession(false);
 
-                i = 6;
+                step = 6;
 
                 await Browser.InitDriver("");
             }
@@ -144,7 +144,7 @@ namespace Obsalin
                     string.Format(
                         "蘭蘚蘚蘇蘚"
                         .SERT(982298647),
-                        i, ex.Message), 
+                        step, ex.Message), 
                     "蘭蘚蘚蘇蘚"
                     .SERT(1007781480),
                     true

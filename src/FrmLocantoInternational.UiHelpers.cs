@@ -44,27 +44,27 @@ namespace Obsalin
         {
             // Texts are read from the current CT instance, so calling this again re-applies the
             // active language.
-            CT tM = BaseConfig<CT>.Current;
+            CT ct = BaseConfig<CT>.Current;
 
-            LblCategory.Text = tM.Category;
-            LblLimitResults.Text = tM.LimitResults;
-            LblData.Text = tM.Data;
-            LblSaveToList.Text = tM.SaveToList;
-            LblOptions.Text = tM.Options;
-            IsDebug.Text = tM.IsDebug;
-            IsLoadImages.Text = tM.IsLoadImages;
-            BtnProses.Text = tM.Start;
-            BtnContinue.Text = tM.Continue;
-            BtnExportToExcel.Text = tM.ExportToExcel;
-            BtnOtherOptions.Text = tM.OtherOptions;
-            BtnActions.Text = tM.Actions;
+            LblCategory.Text = ct.Category;
+            LblLimitResults.Text = ct.LimitResults;
+            LblData.Text = ct.Data;
+            LblSaveToList.Text = ct.SaveToList;
+            LblOptions.Text = ct.Options;
+            IsDebug.Text = ct.IsDebug;
+            IsLoadImages.Text = ct.IsLoadImages;
+            BtnProses.Text = ct.Start;
+            BtnContinue.Text = ct.Continue;
+            BtnExportToExcel.Text = ct.ExportToExcel;
+            BtnOtherOptions.Text = ct.OtherOptions;
+            BtnActions.Text = ct.Actions;
 
-            MnClearCache.Text = tM.ClearCache;
-            MnTest.Text = tM.Test;
+            MnClearCache.Text = ct.ClearCache;
+            MnTest.Text = ct.Test;
 
-            TabProcess.Text = tM.Process;
-            TabResult.Text = tM.Results;
-            TabLogs.Text = tM.Logs;
+            TabProcess.Text = ct.Process;
+            TabResult.Text = ct.Results;
+            TabLogs.Text = ct.Logs;
 
             //Jaga-jaga kalau tidak digunakan
             Log?.Translate();

@@ -257,14 +257,14 @@ namespace Obsalin
        
         private string GetOpeningUrl()
         {
-            var categorylocation = GetCategoryId(Session.Category);
-            var Country = GetCountryId(Session.Country);
+            var categoryId = GetCategoryId(Session.Category);
+            var countryId = GetCountryId(Session.Country);
 
-            Country = Country.SplitFirst("|", false);
+            countryId = countryId.SplitFirst("|", false);
             string openingUrl = "";
-            if (Country.IsNotNullOrEmpty())
+            if (countryId.IsNotNullOrEmpty())
             {
-                openingUrl = Country + "孛" + categorylocation;
+                openingUrl = countryId + "孛" + categoryId;
             }
             else
             {
