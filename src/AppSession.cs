@@ -68,16 +68,16 @@ namespace Obsalin
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool _is_stop_scroll;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private Obsalin.AppSettings _cfg;
+        private AppSettings _cfg;
         /// <summary>
         /// Starts as an empty list and is not filled anywhere in this class.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private List<Obsalin.LeadTarget> _targets;
+        private List<LeadTarget> _targets;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private List<Obsalin.Lead> _results;
+        private List<Lead> _results;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private List<Obsalin.Log> _logs;
+        private List<Log> _logs;
         /// <summary>
         /// ListIds and ListIdsStr are separate lists that both start empty. List&lt;string&gt;
         /// keeps duplicates and searches them linearly, so any rule against adding the same id
@@ -120,10 +120,10 @@ namespace Obsalin
         public int ScrollKe { get => this._scroll_ke; set => this._scroll_ke = value; }
         public bool IsProcessing { get => this._is_processing; set => this._is_processing = value; }
         public bool IsStopScroll { get => this._is_stop_scroll; set => this._is_stop_scroll = value; }
-        public Obsalin.AppSettings Cfg { get => this._cfg; set => this._cfg = value; }
-        public List<Obsalin.LeadTarget> Targets { get => this._targets; set => this._targets = value; }
-        public List<Obsalin.Lead> Results { get => this._results; set => this._results = value; }
-        public List<Obsalin.Log> Logs { get => this._logs; set => this._logs = value; }
+        public AppSettings Cfg { get => this._cfg; set => this._cfg = value; }
+        public List<LeadTarget> Targets { get => this._targets; set => this._targets = value; }
+        public List<Lead> Results { get => this._results; set => this._results = value; }
+        public List<Log> Logs { get => this._logs; set => this._logs = value; }
         public List<string> ListIds { get => this._list_ids; set => this._list_ids = value; }
         public List<string> ListIdsStr { get => this._list_ids_str; set => this._list_ids_str = value; }
         public int JmlInsert { get => this._jml_insert; set => this._jml_insert = value; }
@@ -135,7 +135,7 @@ namespace Obsalin
         /// code, name and cfg are stored as passed, with no null checks. Every other member gets a
         /// fixed default, so two sessions built with the same arguments start in identical states.
         /// </summary>
-        public AppSession(string code, string name, Obsalin.AppSettings cfg)
+        public AppSession(string code, string name, AppSettings cfg)
         {
             this.Code = code;
             this.Name = name;
@@ -184,7 +184,7 @@ namespace Obsalin
             this.Logs = logs;
             // Stamped after both lists are assigned, so LastUpdate marks the moment the new data
             // became visible through the properties.
-            this.LastUpdate = System.DateTime.UtcNow;
+            this.LastUpdate = DateTime.UtcNow;
         }
 
         /// <summary>

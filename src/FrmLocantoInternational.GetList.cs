@@ -25,7 +25,7 @@ namespace Obsalin
                 //读取满足条件的列表内容
                 LstStr.Clear();
                 step = 2;
-                var list = await WebView2Helper.WaitElementsSafe(Driver, $"div.organisation.ng-star-inserted", true, Browser.Cfg.DefaultTimeout);
+                var list = await WebView2Helper.WaitElementsSafe(Driver, "div.organisation.ng-star-inserted", true, Browser.Cfg.DefaultTimeout);
                 foreach (var element in list)
                 {//HtmlElement => 每一项
                     var str = await element.GetOuterHtmlAsync();
@@ -66,7 +66,7 @@ namespace Obsalin
                         step = 8;
                         companyUrl = aLinks[0].GetAttribute("href");
                         step = 9;
-                        Element element = (Element)await el.QuerySelectorAsync("span.grid-col");
+                        Element element = await el.QuerySelectorAsync("span.grid-col");
                         if (element != null)
                         {
                             companySummary = await element.GetText();
@@ -76,7 +76,7 @@ namespace Obsalin
                         {
                             var companyIdRaw = companyUrl.SplitLast("/", false);
                             var companyId = companyIdRaw.ReplaceByEmpty("companies").Trim();
-                            if (Session.Targets.Where(t => t.ExtId == companyId).Count() == 0)
+                            if (!Session.Targets.Any(t => t.ExtId == companyId))
                             {
                                 Session.Targets.Add(new LeadTarget(companyId, companySummary, companyUrl, ToolCode, Session.SearchKeyword));
                             }

@@ -27,8 +27,7 @@ namespace Obsalin
 				}
 				catch (Exception ex)
 				{
-					string text = string.Format(global::Module1.SERT("曮䫰\ud9ca졇윦,-x", 981055354), CurrentStep, ex.Message);
-					AddLog(text, global::Module1.SERT("⁌\u206b\u2063\u206a", 697049093), AddToDebug: true);
+					AddLog(string.Format(Module1.SERT("曮䫰\ud9ca졇윦,-x", 981055354), CurrentStep, ex.Message), Module1.SERT("⁌\u206b\u2063\u206a", 697049093), AddToDebug: true);
 				}
 			}
 	}

@@ -20,7 +20,7 @@ namespace Obsalin
                 // check mandatory info
                 if (string.IsNullOrEmpty(this.SaveToList.Text))
                 {
-                    this.ShowWarningDialog(Sunny.UI.BaseConfig<CT>.Current.SelectListBeforeStart, false);
+                    this.ShowWarningDialog(BaseConfig<CT>.Current.SelectListBeforeStart, false);
                     return;
                 }
 
@@ -45,7 +45,7 @@ namespace Obsalin
                     "Ⅵ⅂⅗⅄⅂Ⅵ⅕⅄⅗ⅆ⅓"
                     .SERT(982982966);
 
-                AddLog(Sunny.UI.BaseConfig<CT>.Current.Starting, 
+                AddLog(BaseConfig<CT>.Current.Starting, 
                     "圲圕圝圔"
                     .SERT(1395677051),
                     true
@@ -122,7 +122,7 @@ namespace Obsalin
                 Session.ScrollKe = 1;
                 Session.IsProcessing = true;
                 Session.IsStopScroll = false;
-                BtnProses.Text = Sunny.UI.BaseConfig<CT>.Current.Stop;
+                BtnProses.Text = BaseConfig<CT>.Current.Stop;
                 Session.JmlInsert = 0;
                 Session.JmlUpdate = 0;
                 Session.JmlIgnored = 0;
