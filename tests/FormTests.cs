@@ -9,9 +9,9 @@ using Xunit;
 
 namespace Tests
 {
-    public class JobTests
+    public class FormTests
     {
-        public JobTests() => Tool.NewFolder();
+        public FormTests() => Tool.NewFolder();
 
         [Fact]
         public void OpenLaysOutTranslatesFillsListsAndGetsReady()
